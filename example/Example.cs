@@ -3,6 +3,7 @@ using UnityEngine;
 
 Application.platform = RuntimePlatform.Android;
 Module.InitAndroidCustomAPI();
+AndroidCustomAPI.instance.OnTestCall("test call");
 Module.AdShowBanner();
 Module.HideBanner();
 foreach (var tag in args)

@@ -73,9 +73,11 @@ public class AndroidCustomAPI : MonoBehaviour
         // Renaming to the type name lets Android-side callbacks find this object by name.
         base.gameObject.name = base.GetType().ToString();
         DontDestroyOnLoad(this);
+        instance = this;
     }
 
     public void OnTestCall(string str)
     {
+        Debug.Log(str);
     }
 }

@@ -35,4 +35,13 @@ public class ModuleTests
         Assert.True(Module.isRewardLoaded("level"));
         Assert.Contains("com.fwunfe.zxky.business.AdBusiness.isVideoReady(level)", output.ToString());
     }
+
+    [Fact]
+    public void InitAndroidCustomAPIHandsOnTheReceiver()
+    {
+        Module.InitAndroidCustomAPI();
+        Assert.Equal("AndroidCustomAPI", AndroidCustomAPI.instance.gameObject.name);
+        AndroidCustomAPI.instance.OnTestCall("ping");
+        Assert.Equal("ping\n", output.ToString());
+    }
 }
