@@ -1,5 +1,5 @@
-// Stand-in for the Unity engine and its JNI bridge, not rebuilt: no Java runs here. The bridge
-// logs each call and answers with `answer`, which only a test sets.
+// Stand-in for the Unity engine and its JNI bridge: the bridge logs each call and answers
+// with `answer`, which only a test sets.
 using System;
 using System.Reflection;
 
