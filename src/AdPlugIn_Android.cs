@@ -5,7 +5,7 @@ internal class Module
     #region 激励广告
     public static void AdShowFailed()
     {
-        var cls = new AndroidJavaObject("com.mobbanana.vivosdk.WindowUtils");
+        using var cls = new AndroidJavaObject("com.mobbanana.vivosdk.WindowUtils");
         cls.CallStatic("ShowPayDialog");
     }
 
@@ -22,13 +22,13 @@ internal class Module
     #region banner
     public static void AdShowBanner()
     {
-        var cls = new AndroidJavaObject("com.mobbanana.vivosdk.WindowUtils");
+        using var cls = new AndroidJavaObject("com.mobbanana.vivosdk.WindowUtils");
         cls.CallStatic("addSuspendView");
     }
 
     public static void HideBanner()
     {
-        var cls = new AndroidJavaObject("com.mobbanana.vivosdk.WindowUtils");
+        using var cls = new AndroidJavaObject("com.mobbanana.vivosdk.WindowUtils");
         cls.CallStatic("hideSuspendView");
     }
     #endregion
@@ -54,7 +54,7 @@ internal class Module
 
     public static void ShowNote()
     {
-        var cls = new AndroidJavaObject("com.mobbanana.vivosdk.WindowUtils");
+        using var cls = new AndroidJavaObject("com.mobbanana.vivosdk.WindowUtils");
         cls.CallStatic("SetRewardPay");
     }
     #endregion
