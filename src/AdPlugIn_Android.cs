@@ -64,10 +64,6 @@ public class AndroidCustomAPI : MonoBehaviour
 {
     public static AndroidCustomAPI instance;
 
-    public AndroidCustomAPI()
-        : base()
-    { }
-
     private void Awake()
     {
         // Renaming to the type name lets Android-side callbacks find this object by name.
